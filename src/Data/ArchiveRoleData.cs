@@ -4,14 +4,12 @@ using I2.Loc;
 using Newtonsoft.Json;
 using UnityEngine;
 using RensaNix.CatRun.Ability;
-using RensaNix.CatRun.Ability.More;
 using RensaNix.CatRun.Ability.Passive;
 using RensaNix.CatRun.Data.Base;
 using RensaNix.CatRun.GameFramework.Base;
 using RensaNix.CatRun.Map.Battle.Item;
 using RensaNix.CatRun.Role;
 using RensaNix.CatRun.Storage;
-using RensaNix.CatRun.Utility;
 
 namespace RensaNix.CatRun.Data
 {

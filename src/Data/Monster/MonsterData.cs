@@ -5,7 +5,6 @@ using UnityEngine;
 using RensaNix.CatRun.Attributes;
 using RensaNix.CatRun.Data.Base;
 using RensaNix.CatRun.Data.Class;
-using RensaNix.CatRun.Utility;
 using RangeInt = RensaNix.CatRun.Data.Base.RangeInt;
 
 namespace RensaNix.CatRun.Data.Monster

@@ -4,7 +4,6 @@ using Sirenix.OdinInspector;
 using UnityEngine;
 using RensaNix.CatRun.GameFramework.Base;
 using RensaNix.CatRun.Map;
-using RensaNix.CatRun.Map.Battle.Event;
 using Random = UnityEngine.Random;
 
 

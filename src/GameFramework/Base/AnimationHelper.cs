@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using RensaNix.CatRun.Utility;
 using RensaNix.CatRun.GameFramework.Template;
 
 namespace RensaNix.CatRun.GameFramework.Base
