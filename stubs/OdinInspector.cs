@@ -92,8 +92,9 @@ namespace Sirenix.OdinInspector
     /// </summary>
     public class TitleGroupAttribute : Attribute
     {
-        public TitleGroupAttribute(string title, string subtitle = null, TitleAlignments alignment = TitleAlignments.Centered,
-            bool horizontalLine = true, bool boldTitle = true, bool indent = false)
+        public TitleGroupAttribute(string title, string subtitle = null,
+            TitleAlignments alignment = TitleAlignments.Centered, bool horizontalLine = true, bool boldTitle = true,
+            bool indent = false)
         {
         }
     }

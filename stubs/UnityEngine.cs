@@ -20,7 +20,9 @@ namespace UnityEngine
         /// </summary>
         public static void Destroy(Object obj)
         {
-            var components = obj is GameObject gameObject ? gameObject.Components.ToList() : new List<Component> { obj as Component };
+            var components = obj is GameObject gameObject
+                ? gameObject.Components.ToList()
+                : new List<Component> { (Component) obj };
             foreach (var component in components)
             {
                 component.SendMessage("OnDestroy");
@@ -237,7 +239,7 @@ namespace UnityEngine
 
         public bool IsName(string name)
         {
-            return Name != null && Name == name;
+            return Name == name;
         }
     }
 

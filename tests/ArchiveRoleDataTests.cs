@@ -6,6 +6,7 @@ using Newtonsoft.Json;
 using UnityEngine;
 using Xunit;
 using RensaNix.CatRun.Ability;
+using RensaNix.CatRun.Ability.Passive;
 using RensaNix.CatRun.Data;
 using RensaNix.CatRun.Data.Class;
 using RensaNix.CatRun.Dice;
@@ -68,15 +69,21 @@ namespace RensaNix.CatRun.Tests
             Assert.Equal(3, role.ClassId);
             Assert.Equal(("Archer", "archer"), (state.Name, state.Image.name));
             Assert.Equal((30, 4, 0.1f, 2, 1.5f, -0.25f),
-                (state.BaseHp, state.BaseAttack, state.Crit, state.InitArmor, state.CritMultiple, state.DefenseDamageTaken));
+                (state.BaseHp, state.BaseAttack, state.Crit, state.InitArmor, state.CritMultiple,
+                    state.DefenseDamageTaken));
             Assert.Equal(new[] { (1, 3), (6, 1) }, state.CardPoints.Select(value => (value.Point, value.Amount)));
             Assert.Equal(40, Assert.Single(state.Rewards).Id);
             Assert.Equal(new[] { 7, 8, 9 }, state.Rewards[0].Seeds);
             var dice = Assert.Single(state.DiceAbilities);
-            Assert.Equal((5, DiceAbility.AttachType.Equip, 1.5f, 2), (dice.Id, dice.Attach, dice.Parameters[0], dice.AttachNum));
-            Assert.Equal(new[] { (7, 0.2f), (8, 3f) }, state.PassiveAbilities.Select(ability => (ability.Id, ability.Parameters[0])));
+            Assert.Equal((5, DiceAbility.AttachType.Equip, 1.5f, 2),
+                (dice.Id, dice.Attach, dice.Parameters[0], dice.AttachNum));
+            Assert.Equal(new[] { (7, 0.2f), (8, 3f) },
+                state.PassiveAbilities.Select(ability => (ability.Id, ability.Parameters[0])));
+            Assert.All(state.PassiveAbilities,
+                ability => Assert.Equal(BasePassiveAbility.PassiveAbilityAttachType.Attach, ability.Attach));
             Assert.Equal(new[] { (11, 3, 2, 5f), (10, 2, 1, 2f) },
-                state.ActiveAbilities.Select(ability => (ability.Id, ability.MaxLevel, ability.CurrentLevel, ability.Parameters.Last())));
+                state.ActiveAbilities.Select(ability =>
+                    (ability.Id, ability.MaxLevel, ability.CurrentLevel, ability.Parameters.Last())));
         }
 
         [Fact]
@@ -108,7 +115,7 @@ namespace RensaNix.CatRun.Tests
             state.AddReward(new RewardEntity { Id = 40, Seeds = new List<int> { 2 } }, true);
             state.AddReward(new RewardEntity { Id = 40, Seeds = new List<int> { 3 } }, false);
 
-            Assert.Equal(new[] { 2, 1 }, state.Rewards.Select(reward => reward.Seeds.Count));
+            Assert.Equal(new[] { new List<int> { 1, 2 }, new List<int> { 3 } }, state.Rewards.Select(reward => reward.Seeds));
         }
     }
 }
