@@ -18,7 +18,7 @@ namespace RensaNix.CatRun.Data.Story
         /// Comparison for List.Sort that orders entries by index ascending. Equal indexes compare
         /// as zero, so their relative order is not kept.
         /// </summary>
-        private int SortByItemDataId(SwitchInfo item1, SwitchInfo item2)
+        private int SortByIndex(SwitchInfo item1, SwitchInfo item2)
         {
             return item1.index.CompareTo(item2.index);
         }
