@@ -131,9 +131,9 @@ namespace RensaNix.CatRun.Data
 
                     // Passive abilities are rebuilt from the saved Id and parameters with the
                     // Attach attach type.
-                    var @base = BasePassiveAbility.Create(passiveAbilityData, passiveAbilityData.Parameters,
+                    var basePassiveAbility = BasePassiveAbility.Create(passiveAbilityData, passiveAbilityData.Parameters,
                         BasePassiveAbility.PassiveAbilityAttachType.Attach);
-                    roleState.InstallPassiveAbility(@base);
+                    roleState.InstallPassiveAbility(basePassiveAbility);
                 }
             }
 
