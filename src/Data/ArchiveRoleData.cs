@@ -123,7 +123,7 @@ namespace RensaNix.CatRun.Data
             {
                 foreach (ArchivePassiveAbility passiveAbility in PassiveAbilities)
                 {
-                    var passiveAbilityData = new Data.Base.PassiveAbilityValueData
+                    var passiveAbilityData = new PassiveAbilityValueData
                     {
                         Id = passiveAbility.Id,
                         Parameters = passiveAbility.Parameters
